@@ -1,0 +1,66 @@
+using System;
+using System.Runtime.CompilerServices;
+using Boo.Lang;
+using UnityEngine;
+
+[Serializable]
+public class k_PedalFreno : MonoBehaviour
+{
+	public int brake = 0;
+	
+	public void Update()
+	{
+		// Reset every frame so brake only reads 1 while something is holding the pedal.
+		brake = 0;
+		int i;
+		Touch[] touches;
+		int len;
+		Color c = guiTexture.color;
+		// Idle alpha 0.42; any press below lowers it to 0.35 as pressed feedback.
+		float num = (float)0.42f;
+		float num1 = num;
+		c.a = num1;
+		guiTexture.color = c;
+		if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer)
+		{
+			i = 0;
+			touches = Input.touches;
+			len = touches.Length;
+			while (i < len)
+			{
+				if (guiTexture.HitTest(touches[i].position))
+				{
+					float num2 = (float)0.35f;
+					Color c1 = guiTexture.color;
+					float num3 = num2;
+					c1.a = num3;
+					guiTexture.color = c1;
+					brake = 1;
+				}
+				i++;
+			}
+		}
+		else
+		{
+			if (Input.GetMouseButton(0) && guiTexture.HitTest(Input.mousePosition))
+			{
+				float num4 = (float)0.35f;
+				Color c2 = guiTexture.color;
+				float num5 = num4;
+				c2.a = num5;
+				guiTexture.color = c2;
+				brake = 1;
+			}
+			// The S key brakes even without the mouse on the pedal.
+			if (Input.GetKey(KeyCode.S))
+			{
+				float num6 = (float)0.35f;
+				Color c3 = guiTexture.color;
+				float num7 = num6;
+				c3.a = num7;
+				guiTexture.color = c3;
+				brake = 1;
+			}
+		}
+	}
+}
