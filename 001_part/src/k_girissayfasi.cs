@@ -13,6 +13,9 @@ public Botonn tipoBotonn;
 public bool karar;
 
 void Update () {
+// Android's back button arrives as Escape and opens the exit prompt.
+if(Input.GetKeyDown(KeyCode.Escape))
+	karar = true;
 
 //If we are on mobile platform
 	if(Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer) {
