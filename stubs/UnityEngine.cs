@@ -29,11 +29,11 @@ namespace UnityEngine
             return copy;
         }
 
-        // Takes a part off its object, or an object out of the scene, at once.
+        // Takes a part off its object at once.
         public static void Destroy(Object o)
         {
-            if (o is Component part) part.gameObject.components.Remove(part);
-            else Engine.objects.Remove((GameObject)o);
+            Component part = (Component)o;
+            part.gameObject.components.Remove(part);
         }
     }
 
