@@ -118,8 +118,8 @@ public static class Program
     static Object Link(FieldInfo field)
     {
         Type type = field.FieldType;
-        Component found = Engine.objects.Select(o => o.GetComponent(type)).FirstOrDefault(c => c != null);
-        if (type.Assembly == Scripts && found != null) return found;
+        Component found = type.Assembly == Scripts ? Engine.objects.Select(o => o.GetComponent(type)).FirstOrDefault(c => c != null) : null;
+        if (found != null) return found;
         if (type == typeof(GameObject)) return new GameObject(field.Name);
         if (!typeof(Component).IsAssignableFrom(type))
         {
