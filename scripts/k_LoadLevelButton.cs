@@ -27,13 +27,13 @@ public class k_LoadLevelButton : MonoBehaviour
 		levelStars = (GUITexture)gameObject.GetComponentsInChildren(typeof(GUITexture))[1];
 		if (nivelDesbloqueado)
 		{
-			guiTexture.texture = (Texture)(Resources.Load(("BotonLevel" + levelToLoad)));
-			levelStars.guiTexture.texture = (Texture)(Resources.Load(("Stars_" + gameManagerScript.EstrellasNivel(levelToLoad))));
+			guiTexture.texture = (Texture)Resources.Load("BotonLevel" + levelToLoad);
+			levelStars.guiTexture.texture = (Texture)Resources.Load("Stars_" + gameManagerScript.EstrellasNivel(levelToLoad));
 		}
 		else
 		{
-			guiTexture.texture = (Texture)(Resources.Load("BotonLevelCandado"));
-			levelStars.guiTexture.texture = (Texture)(Resources.Load("Stars_0"));
+			guiTexture.texture = (Texture)Resources.Load("BotonLevelCandado");
+			levelStars.guiTexture.texture = (Texture)Resources.Load("Stars_0");
 		}
 	}
 	
@@ -53,13 +53,13 @@ public class k_LoadLevelButton : MonoBehaviour
 		levelStars = (GUITexture)gameObject.GetComponentsInChildren(typeof(GUITexture))[1];
 		if (nivelDesbloqueado)
 		{
-			guiTexture.texture = (Texture)(Resources.Load(("BotonLevel" + levelToLoad)));
-			levelStars.guiTexture.texture = (Texture)(Resources.Load(("Stars_" + gameManagerScript.EstrellasNivel(levelToLoad))));
+			guiTexture.texture = (Texture)Resources.Load("BotonLevel" + levelToLoad);
+			levelStars.guiTexture.texture = (Texture)Resources.Load("Stars_" + gameManagerScript.EstrellasNivel(levelToLoad));
 		}
 		else
 		{
-			guiTexture.texture = (Texture)(Resources.Load("BotonLevelCandado"));
-			levelStars.guiTexture.texture = (Texture)(Resources.Load("Stars_0"));
+			guiTexture.texture = (Texture)Resources.Load("BotonLevelCandado");
+			levelStars.guiTexture.texture = (Texture)Resources.Load("Stars_0");
 		}
 		if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer)
 		{
@@ -89,7 +89,7 @@ public class k_LoadLevelButton : MonoBehaviour
 	/// </summary>
 	public virtual void CargarNivel(string levelToLoad)
 	{
-		string levelToLoadName = ("level_" + levelToLoad);
+		string levelToLoadName = "level_" + levelToLoad;
 		k_GameManager.levelToLoad = levelToLoadName;
 		Application.LoadLevel("loading");
 	}

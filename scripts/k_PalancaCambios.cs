@@ -31,12 +31,12 @@ public class k_PalancaCambios : MonoBehaviour
 					if (palancaReversa)
 					{
 						palancaReversa = false;
-						gTexture.texture = (Texture)texturaForward;
+						gTexture.texture = texturaForward;
 					}
 					else
 					{
 						palancaReversa = true;
-						gTexture.texture = (Texture)texturaReverse;
+						gTexture.texture = texturaReverse;
 					}
 				}
 				i++;
@@ -47,12 +47,12 @@ public class k_PalancaCambios : MonoBehaviour
 			if (palancaReversa)
 			{
 				palancaReversa = false;
-				gTexture.texture = (Texture)texturaForward;
+				gTexture.texture = texturaForward;
 			}
 			else
 			{
 				palancaReversa = true;
-				gTexture.texture = (Texture)texturaReverse;
+				gTexture.texture = texturaReverse;
 			}
 		}
 	}

@@ -17,9 +17,7 @@ public class k_PedalFreno : MonoBehaviour
 		int len;
 		Color c = guiTexture.color;
 		// Idle alpha 0.42; any press below lowers it to 0.35 as pressed feedback.
-		float num = (float)0.42f;
-		float num1 = num;
-		c.a = num1;
+		c.a = 0.42f;
 		guiTexture.color = c;
 		if (Application.platform == RuntimePlatform.Android || Application.platform == RuntimePlatform.IPhonePlayer)
 		{
@@ -30,10 +28,8 @@ public class k_PedalFreno : MonoBehaviour
 			{
 				if (guiTexture.HitTest(touches[i].position))
 				{
-					float num2 = (float)0.35f;
 					Color c1 = guiTexture.color;
-					float num3 = num2;
-					c1.a = num3;
+					c1.a = 0.35f;
 					guiTexture.color = c1;
 					brake = 1;
 				}
@@ -44,20 +40,16 @@ public class k_PedalFreno : MonoBehaviour
 		{
 			if (Input.GetMouseButton(0) && guiTexture.HitTest(Input.mousePosition))
 			{
-				float num4 = (float)0.35f;
 				Color c2 = guiTexture.color;
-				float num5 = num4;
-				c2.a = num5;
+				c2.a = 0.35f;
 				guiTexture.color = c2;
 				brake = 1;
 			}
 			// The S key brakes even without the mouse on the pedal.
 			if (Input.GetKey(KeyCode.S))
 			{
-				float num6 = (float)0.35f;
 				Color c3 = guiTexture.color;
-				float num7 = num6;
-				c3.a = num7;
+				c3.a = 0.35f;
 				guiTexture.color = c3;
 				brake = 1;
 			}

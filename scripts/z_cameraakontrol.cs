@@ -35,23 +35,23 @@ public class z_cameraakontrol : MonoBehaviour
             int sizeFontPermith = (int)(fontSizePermith * (Screen.width / 800f));
             GUI.skin.button.fontSize = sizeFontPermith;
             // The full-screen box darkens the scene behind the pause buttons.
-            GUI.Box(new Rect(0f, 0f, (float)width, (float)height), string.Empty);
-            if (GUI.Button(new Rect((float)(width / 4), (float)(height / 6), (float)(width / 2), (float)(height / 6)), "Resume Game"))
+            GUI.Box(new Rect(0f, 0f, width, height), string.Empty);
+            if (GUI.Button(new Rect(width / 4, height / 6, width / 2, height / 6), "Resume Game"))
             {
                 Time.timeScale = 1f;
                 pausemi = false;
             }
             // height / 12 * 5 uses integer division first, e.g. 1080 / 12 = 90, 90 * 5 = 450.
-            if (GUI.Button(new Rect((float)(width / 4), (float)(height / 12 * 5), (float)(width / 2), (float)(height / 6)), "Restart Game"))
+            if (GUI.Button(new Rect(width / 4, height / 12 * 5, width / 2, height / 6), "Restart Game"))
             {
                 PlayerPrefs.SetInt("carxx", 2);
-                Application.LoadLevel(Application.loadedLevelName.ToString());
+                Application.LoadLevel(Application.loadedLevelName);
                 // The time scale is reset here too, because a scene load leaves it unchanged and
                 // the new scene would start frozen.
                 Time.timeScale = 1f;
                 pausemi = false;
             }
-            if (GUI.Button(new Rect((float)(width / 4), (float)(height / 12 * 8), (float)(width / 2), (float)(height / 6)), "Main Menu"))
+            if (GUI.Button(new Rect(width / 4, height / 12 * 8, width / 2, height / 6), "Main Menu"))
             {
                 PlayerPrefs.SetInt("carxx", 1);
                 Application.LoadLevel("main_menu");
