@@ -44,13 +44,13 @@ void Update () {
 	}else
 	RotationValue += CorrespondingCollider.rpm * 6 * Time.deltaTime;
 
-	WheelHit behaviorInfo;
-	CorrespondingCollider.GetGroundHit(out behaviorInfo);
+	WheelHit groundHit;
+	CorrespondingCollider.GetGroundHit(out groundHit);
 	
 	// Slip marks appear only when sideways slip goes past 1.5 in either direction.
-	if(Mathf.Abs(behaviorInfo.sidewaysSlip) > 1.5f) {
+	if(Mathf.Abs(groundHit.sidewaysSlip) > 1.5f) {
 		if(SlipPrefab) {
-			Instantiate(SlipPrefab, behaviorInfo.point, Quaternion.identity);
+			Instantiate(SlipPrefab, groundHit.point, Quaternion.identity);
 		}
 	}
 }

@@ -18,12 +18,12 @@ void Update () {
  
 }
 void OnGUI() {
-	float width = 25;
-		// Calculate the scalable width
-		float scaledWidth = width * (Screen.width / 800.0f);
-		// Set the button font size to the scaled width
-		GUI.skin.button.fontSize = (int)scaledWidth;
-		GUI.skin.textField.fontSize = (int)scaledWidth;
+	float baseFontSize = 25;
+		// Calculate the scaled font size
+		float scaledFontSize = baseFontSize * (Screen.width / 800.0f);
+		// Set the button and text field font size to the scaled size
+		GUI.skin.button.fontSize = (int)scaledFontSize;
+		GUI.skin.textField.fontSize = (int)scaledFontSize;
 
 
 GUI.Box(new Rect(Screen.width/2-Screen.width/2.5f,Screen.height/2-Screen.height/5f,Screen.width/3f,Screen.height/3f),"");

@@ -42,11 +42,11 @@ public class z_anasayfa : MonoBehaviour
 
     private void OnGUI()
     {
-        float fontSizePermith = 25;
+        float baseFontSize = 25;
         // Scales the font with screen width against an 800 px baseline, e.g. 1600 px wide gives 25
         // * 2 = 50.
-        int sizeFontPermith = (int)(fontSizePermith * (Screen.width / 800f));
-        GUI.skin.button.fontSize = sizeFontPermith;
+        int scaledFontSize = (int)(baseFontSize * (Screen.width / 800f));
+        GUI.skin.button.fontSize = scaledFontSize;
         GUI.backgroundColor = Color.black;
 
 

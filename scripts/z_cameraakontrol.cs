@@ -31,9 +31,9 @@ public class z_cameraakontrol : MonoBehaviour
         {
 
 
-            float fontSizePermith = 25;
-            int sizeFontPermith = (int)(fontSizePermith * (Screen.width / 800f));
-            GUI.skin.button.fontSize = sizeFontPermith;
+            float baseFontSize = 25;
+            int scaledFontSize = (int)(baseFontSize * (Screen.width / 800f));
+            GUI.skin.button.fontSize = scaledFontSize;
             // The full-screen box darkens the scene behind the pause buttons.
             GUI.Box(new Rect(0f, 0f, width, height), string.Empty);
             if (GUI.Button(new Rect(width / 4, height / 6, width / 2, height / 6), "Resume Game"))

@@ -8,10 +8,10 @@ public class z_yazicozunurluk : MonoBehaviour
     }
     void Update()
     {
-        float fontSizePermith = 22;
-        int sizeFontPermith = (int)(fontSizePermith * (Screen.width / 800f));
+        float baseFontSize = 22;
+        int scaledFontSize = (int)(baseFontSize * (Screen.width / 800f));
         // Matches the menu scaling with a base size of 22, e.g. 800 px gives 22.
-        guiText.fontSize = sizeFontPermith;
+        guiText.fontSize = scaledFontSize;
 
         if (this.guiText.name == "ResultLabel")
         {
